@@ -243,6 +243,9 @@ namespace Kinoposter
         }
         void PosterPanelPaint(object sender, PaintEventArgs e)
         {
+            // Mono paints an empty strip when the panel gets narrower; libgdiplus aborts the
+            // program on DrawImage into a flat target, so there is nothing to draw.
+            if (e.ClipRectangle.Width == 0 || e.ClipRectangle.Height == 0) { return; }
             e.Graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
             // rechnen

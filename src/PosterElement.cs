@@ -37,6 +37,11 @@ namespace Kinoposter
             GetClippingBereichUndAusrichtung();
         }
 
+        public PosterElement(PosterBuilder posterBuilder, Bitmap posterBitmap, PosterElementArt posterElementArt)
+            : this(posterBuilder, posterBitmap, posterElementArt, 0)
+        {
+        }
+
         protected abstract void SkaliereInhalt();
 
         public abstract void VerschiebeInhalt(int ausgabeDeltaX, int ausgabeDeltaY);
