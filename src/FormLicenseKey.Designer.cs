@@ -51,6 +51,7 @@ namespace Kinoposter
             this.txtRegisterKey.ReadOnly = true;
             this.txtRegisterKey.Size = new System.Drawing.Size(296, 20);
             this.txtRegisterKey.TabIndex = 1;
+            this.txtRegisterKey.TabStop = false;
             // 
             // lblLicenseKey
             // 

@@ -248,18 +248,11 @@ namespace Kinoposter
             if (e.ClipRectangle.Width == 0 || e.ClipRectangle.Height == 0) { return; }
             e.Graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
 
-            // rechnen
-            Point loc1 = e.ClipRectangle.Location;
-            Point loc2 = new Point(e.ClipRectangle.Right, e.ClipRectangle.Top);
-            Point loc3 = new Point(e.ClipRectangle.Left, e.ClipRectangle.Bottom);
-            // Upper-left, upper-right and lower-left destination points. DrawImage maps panelClip
-            // onto the parallelogram they span, so only the invalidated part of the bitmap is
-            // scaled into the panel.
-            Point[] panelPunkte = new Point[] { loc1, loc2, loc3 };
-
             Rectangle panelClip = PanelRectToBitmapRect(e.ClipRectangle);
 
-            e.Graphics.DrawImage(mPosterEditBitmap, panelPunkte, panelClip, GraphicsUnit.Pixel);
+            // Only the invalidated part of the bitmap is scaled into the panel. The rectangle
+            // overload: libgdiplus (Mono) ignores the source size in the one with three points.
+            e.Graphics.DrawImage(mPosterEditBitmap, e.ClipRectangle, panelClip, GraphicsUnit.Pixel);
 
             // A width of 0 means no frame; the handlers below use it to switch the frames off.
             if (mElementRahmenMouseOver.Width > 0)

@@ -164,8 +164,11 @@ namespace Kinoposter
             scaledFotoRect.Height = (int)(Postertemplate.ScaleToVorlage(gedrehtHeight) * mFotoAusgabeScale / mScaleFaktor);
 
             // The crop rectangle is mapped onto the rotated parallelogram from
-            // GetOuterRectangleGedreht.
-            graphics.DrawImage(FotoBitmap, outerRectgedreht, scaledFotoRect, GraphicsUnit.Pixel);
+            // GetOuterRectangleGedreht. The mapping is set as the transform: libgdiplus (Mono)
+            // ignores the crop size in DrawImage with three points and a source rectangle.
+            graphics.Transform = new Matrix(scaledFotoRect, outerRectgedreht);
+            graphics.DrawImage(FotoBitmap, new Rectangle(0, 0, FotoBitmap.Width, FotoBitmap.Height));
+            graphics.ResetTransform();
 
             // Red "Demo" with a font a sixth of the area width, placed a quarter in from left and
             // top. An area 600 wide gives a 100 px font, starting 150 px in.

@@ -131,7 +131,7 @@ namespace Kinoposter
             // 
             // btnFitHorizontal
             // 
-            this.btnFitHorizontal.Location = new System.Drawing.Point(220, 145);
+            this.btnFitHorizontal.Location = new System.Drawing.Point(240, 145);
             this.btnFitHorizontal.Name = "btnFitHorizontal";
             this.btnFitHorizontal.Size = new System.Drawing.Size(75, 23);
             this.btnFitHorizontal.TabIndex = 6;
@@ -143,7 +143,7 @@ namespace Kinoposter
             // 
             // btnFitVertikal
             // 
-            this.btnFitVertikal.Location = new System.Drawing.Point(220, 174);
+            this.btnFitVertikal.Location = new System.Drawing.Point(240, 174);
             this.btnFitVertikal.Name = "btnFitVertikal";
             this.btnFitVertikal.Size = new System.Drawing.Size(75, 23);
             this.btnFitVertikal.TabIndex = 7;
@@ -157,7 +157,7 @@ namespace Kinoposter
             // 
             this.ucSchriftfarbe.Location = new System.Drawing.Point(11, 140);
             this.ucSchriftfarbe.Name = "ucSchriftfarbe";
-            this.ucSchriftfarbe.Size = new System.Drawing.Size(195, 63);
+            this.ucSchriftfarbe.Size = new System.Drawing.Size(215, 63);
             this.ucSchriftfarbe.TabIndex = 8;
             this.ucSchriftfarbe.Titel = "Schriftfarbe";
             this.ucSchriftfarbe.Changed += new System.EventHandler(this.ucSchriftfarbe_Changed);
