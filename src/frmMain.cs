@@ -123,18 +123,18 @@ namespace Kinoposter
             {
                 case PosterElementArt.Objektname:
                     tbcPosterdesign.SelectedTab = tbpTexte;
-                    rbnObjektname.Select();
+                    rbnObjektname.PerformClick();
                     break;
                 case PosterElementArt.DerFilm:
                     tbcPosterdesign.SelectedTab = tbpDesign;
                     break;
                 case PosterElementArt.AssSlogan:
                     tbcPosterdesign.SelectedTab = tbpTexte;
-                    rbnPosterSlogan.Select();
+                    rbnPosterSlogan.PerformClick();
                     break;
                 case PosterElementArt.Kinostart:
                     tbcPosterdesign.SelectedTab = tbpTexte;
-                    rbnKinostart.Select();
+                    rbnKinostart.PerformClick();
                     break;
                 case PosterElementArt.TitelbildRahmen:
                     tbcPosterdesign.SelectedTab = tbpDesign;
@@ -147,23 +147,23 @@ namespace Kinoposter
                     break;
                 case PosterElementArt.Lichtspielhaus:
                     tbcPosterdesign.SelectedTab = tbpTexte;
-                    rbnLichtspielhaus.Select();
+                    rbnLichtspielhaus.PerformClick();
                     break;
                 case PosterElementArt.Ort:
                     tbcPosterdesign.SelectedTab = tbpTexte;
-                    rbnOrt.Select();
+                    rbnOrt.PerformClick();
                     break;
                 case PosterElementArt.Dauervorstellung:
                     tbcPosterdesign.SelectedTab = tbpTexte;
-                    rbnDauervorstellung.Select();
+                    rbnDauervorstellung.PerformClick();
                     break;
                 case PosterElementArt.Gratulation:
                     tbcPosterdesign.SelectedTab = tbpKlappe;
-                    rbnKlappenSlogan.Select();
+                    rbnKlappenSlogan.PerformClick();
                     break;
                 case PosterElementArt.Unterschriften:
                     tbcPosterdesign.SelectedTab = tbpKlappe;
-                    rbnFreitextWidmung.Select();
+                    rbnFreitextWidmung.PerformClick();
                     break;
                 case PosterElementArt.Filmfoto:
                     FotocontrolAktivieren((PosterFoto)elem, ((PosterFoto)elem).FilmBildNr);
@@ -240,6 +240,7 @@ namespace Kinoposter
                 Projektdateiname = projektdateiname;
                 this.Cursor = Cursors.WaitCursor;
                 mProjektManager.Load(mProjektdateiname);
+                HintergrundwaehlerLaden();
                 this.Cursor = Cursors.Default;
             }
             else
@@ -411,15 +412,25 @@ namespace Kinoposter
                 Projektdateiname = ofdProjekt.FileName;
                 this.Cursor = Cursors.WaitCursor;
                 mProjektManager.Load(mProjektdateiname);
-                // After loading, the background editor is refreshed from the loaded background so
-                // it shows the project's values.
-                ucFarbwaehlerHintergrund.Bild = mPosterBuilder.Hintergrund.Bild;
-                ucFarbwaehlerHintergrund.FarbeNach = mPosterBuilder.Hintergrund.FarbeNach;
-                ucFarbwaehlerHintergrund.FarbeVon = mPosterBuilder.Hintergrund.FarbeVon;
-                ucFarbwaehlerHintergrund.Farbe = mPosterBuilder.Hintergrund.Farbe;
-                ucFarbwaehlerHintergrund.BildTransparenz = mPosterBuilder.Hintergrund.BildTransparenz;
+                HintergrundwaehlerLaden();
                 this.Cursor = Cursors.Default;
             }
+        }
+
+        /// <summary>
+        /// After loading, the background editor is refreshed from the loaded background so it
+        /// shows the project's values. Bild first, since it resets the colours; Farbe before
+        /// FarbeVon and FarbeNach, since it sets both; BildTransparenz last, since a changed
+        /// value raises Changed and the background is then taken from the editor.
+        /// </summary>
+        private void HintergrundwaehlerLaden()
+        {
+            ucFarbwaehlerHintergrund.Bild = mPosterBuilder.Hintergrund.Bild;
+            ucFarbwaehlerHintergrund.Farbe = mPosterBuilder.Hintergrund.Farbe;
+            ucFarbwaehlerHintergrund.FarbeNach = mPosterBuilder.Hintergrund.FarbeNach;
+            ucFarbwaehlerHintergrund.FarbeVon = mPosterBuilder.Hintergrund.FarbeVon;
+            ucFarbwaehlerHintergrund.Farbverlauf = mPosterBuilder.Hintergrund.Farbverlauf;
+            ucFarbwaehlerHintergrund.BildTransparenz = mPosterBuilder.Hintergrund.BildTransparenz;
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace Kinoposter.Tests
                 Assert.Equal(new Size(945, 1417), poster.Size);
                 // background silver, the start text in its area
                 Assert.Equal(Color.Silver.ToArgb(), poster.GetPixel(900, 1000).ToArgb());
-                Assert.True(Zaehle(poster, objektname.ClippingOuterRectangle, c => c.R < 80 && c.G < 80 && c.B < 80) > 20);
+                Assert.True(Zaehle(poster, objektname.ClippingOuterRectangle, IstDunkel) > 20);
             }
         }
 
