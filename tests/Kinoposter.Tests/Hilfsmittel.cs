@@ -56,7 +56,7 @@ namespace Kinoposter.Tests
         /// </summary>
         public static void Ereignis(Control control, string methode, EventArgs e)
         {
-            typeof(Control).GetMethod(methode, Privat).Invoke(control, new object[] { e });
+            control.GetType().GetMethod(methode, Privat).Invoke(control, new object[] { e });
         }
 
         public static void Maus(Control control, string methode, Point p, MouseButtons taste = MouseButtons.Left)
