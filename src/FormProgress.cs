@@ -42,6 +42,8 @@ namespace Kinoposter
             Location = new Point(mOwnerForm.Left + (mOwnerForm.Width - Width) / 2,
                                  mOwnerForm.Top + (mOwnerForm.Height - Height) / 2);
             Show(mOwnerForm);
+            // das Fenster erst erscheinen lassen, dann zeichnen
+            Application.DoEvents();
             Refresh();
         }
     }

@@ -419,16 +419,19 @@ namespace Kinoposter
 
         /// <summary>
         /// After loading, the background editor is refreshed from the loaded background so it
-        /// shows the project's values. Bild first, since it resets the colours; Farbe before
-        /// FarbeVon and FarbeNach, since it sets both; BildTransparenz last, since a changed
-        /// value raises Changed and the background is then taken from the editor.
+        /// shows the project's values. Bild first, since it resets the colours; Farbe sets both
+        /// colour fields, the gradient's colours follow only for a gradient; BildTransparenz last,
+        /// since a changed value raises Changed and the background is then taken from the editor.
         /// </summary>
         private void HintergrundwaehlerLaden()
         {
             ucFarbwaehlerHintergrund.Bild = mPosterBuilder.Hintergrund.Bild;
             ucFarbwaehlerHintergrund.Farbe = mPosterBuilder.Hintergrund.Farbe;
-            ucFarbwaehlerHintergrund.FarbeNach = mPosterBuilder.Hintergrund.FarbeNach;
-            ucFarbwaehlerHintergrund.FarbeVon = mPosterBuilder.Hintergrund.FarbeVon;
+            if (mPosterBuilder.Hintergrund.Farbverlauf)
+            {
+                ucFarbwaehlerHintergrund.FarbeVon = mPosterBuilder.Hintergrund.FarbeVon;
+                ucFarbwaehlerHintergrund.FarbeNach = mPosterBuilder.Hintergrund.FarbeNach;
+            }
             ucFarbwaehlerHintergrund.Farbverlauf = mPosterBuilder.Hintergrund.Farbverlauf;
             ucFarbwaehlerHintergrund.BildTransparenz = mPosterBuilder.Hintergrund.BildTransparenz;
         }

@@ -41,7 +41,11 @@ namespace Kinoposter.Tests
             using (frmMain form = Starte(datei))
             {
                 Assert.Equal("Kinoposter - " + Path.GetFileName(datei), form.Text);
-                Assert.Equal("Kino am See", Element<PosterText>(form, PosterElementArt.Objektname).Text);
+                PosterText objektname = Element<PosterText>(form, PosterElementArt.Objektname);
+                Assert.Equal("Kino am See", objektname.Text);
+                // the background editor took the project's background: still opaque silver
+                Assert.Equal(Color.Silver.ToArgb(), Builder(form).Hintergrund.Farbe.ToArgb());
+                Assert.Equal(Color.Silver.ToArgb(), objektname.PosterBitmap.GetPixel(900, 1000).ToArgb());
             }
             File.Delete(datei);
         }
