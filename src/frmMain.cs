@@ -346,10 +346,8 @@ namespace Kinoposter
 
         private void mniBeenden_Click(object sender, EventArgs e)
         {
-            if (Schliessen() == true)
-            {
-                Close();
-            }
+            // frmMain_FormClosing asks whether to save
+            Close();
         }
 
         /// <summary>

@@ -131,6 +131,11 @@ namespace Kinoposter.Tests
             Assert.Equal("Soll das Kinoposter gespeichert werden?", frage());
             Assert.True(form.IsDisposed);
 
+            // Datei > Schließen asks once
+            form = Starte();
+            Assert.Equal(1, ZaehleMeldungen(DialogResult.No, () => Klick(form, "mniBeenden_Click")));
+            Assert.True(form.IsDisposed);
+
             string datei = TempDatei(".kpt");
             form = Starte();
             SetzeFeld(form, "mProjektdateiname", datei);

@@ -132,6 +132,32 @@ namespace Kinoposter.Tests
         }
 
         /// <summary>
+        /// Answers every message box that the action shows and counts them.
+        /// </summary>
+        public static int ZaehleMeldungen(DialogResult antwort, Action aktion)
+        {
+            int anzahl = 0;
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form offen in Application.OpenForms)
+                    {
+                        if (offen.Modal && offen.Visible && IstMeldung(offen) && offen.DialogResult == DialogResult.None)
+                        {
+                            anzahl++;
+                            offen.DialogResult = antwort;
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                aktion();
+            }
+            return anzahl;
+        }
+
+        /// <summary>
         /// Types the path into the file dialog and presses its Open or Save button.
         /// </summary>
         public static void BeantworteDatei(FileDialog dialog, string pfad)
