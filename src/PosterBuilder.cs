@@ -78,7 +78,12 @@ namespace Kinoposter
                     attributes.SetColorMatrix(matrix, ColorMatrixFlag.Default, ColorAdjustType.Bitmap);
 
                     //now draw the image  
-                    gfx.DrawImage(image, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
+                    // From a 32 bpp ARGB copy: libgdiplus (Mono) applies the matrix's alpha only to
+                    // images with an alpha channel and darkens the colours of others (a JPEG).
+                    using (Bitmap argbImage = new Bitmap(image))
+                    {
+                        gfx.DrawImage(argbImage, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
+                    }
                 }
 
                 return bmp;

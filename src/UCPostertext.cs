@@ -82,15 +82,16 @@ namespace Kinoposter
         }
 
         /// <summary>
-        /// Schriftgrad so wählen, dass der Text den Bereich des Elements in der Breite bzw. Höhe
-        /// ausfüllt; die Textgröße wächst mit dem Schriftgrad
+        /// Schriftgrad so wählen, dass der Text von seiner TextLocation bis zum rechten bzw. unteren
+        /// Rand des Bereichs reicht; die Textgröße wächst mit dem Schriftgrad
         /// </summary>
         private void TextEinpassen(bool horizontal)
         {
             Size textSize = mEditPosterText.GetTextSize(mEditPosterText.Text);
             Rectangle bereich = mEditPosterText.ClippingOuterRectangle;
+            Point start = Postertemplate.ScaleToAusgabePoint(mEditPosterText.TextLocation);
             if (textSize.Width == 0 || textSize.Height == 0) return;
-            float faktor = horizontal ? (float)bereich.Width / textSize.Width : (float)bereich.Height / textSize.Height;
+            float faktor = horizontal ? (float)(bereich.Right - start.X) / textSize.Width : (float)(bereich.Bottom - start.Y) / textSize.Height;
             int schriftgrad = (int)(mEditPosterText.Schriftgrad * faktor);
             nudSchriftgrad.Value = Math.Max(nudSchriftgrad.Minimum, Math.Min(nudSchriftgrad.Maximum, schriftgrad));
         }

@@ -224,10 +224,10 @@ namespace Kinoposter
             }
 
             // Seeds the background editor from the builder's initial background before any project
-            // is loaded.
-            ucFarbwaehlerHintergrund.Farbe = mPosterBuilder.Hintergrund.Farbe;
+            // is loaded. Farbe after the gradient's colours, since it fills both colour fields.
             ucFarbwaehlerHintergrund.FarbeVon = mPosterBuilder.Hintergrund.FarbeVon;
             ucFarbwaehlerHintergrund.FarbeNach = mPosterBuilder.Hintergrund.FarbeNach;
+            ucFarbwaehlerHintergrund.Farbe = mPosterBuilder.Hintergrund.Farbe;
             ucFarbwaehlerHintergrund.Farbverlauf = mPosterBuilder.Hintergrund.Farbverlauf;
 
             ucTitelbildrahmen.LoadRahmen();

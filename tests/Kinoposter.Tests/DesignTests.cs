@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Kinoposter;
@@ -35,8 +36,13 @@ namespace Kinoposter.Tests
                 Assert.True(Aehnlich(Color.Blue, poster.GetPixel(ObenLinks.X, ObenLinks.Y)));
                 Assert.True(Aehnlich(Color.Yellow, poster.GetPixel(UntenRechts.X, UntenRechts.Y)));
 
-                // a dropped picture covers the poster, resetting the colours to silver
-                string bild = Foto(Color.Green);
+                // a dropped picture covers the poster, resetting the colours to silver; a JPEG has
+                // no alpha channel
+                string bild = TempDatei(".jpg");
+                using (Bitmap png = new Bitmap(Foto(Color.Green)))
+                {
+                    png.Save(bild, System.Drawing.Imaging.ImageFormat.Jpeg);
+                }
                 DataObject daten = new DataObject(DataFormats.FileDrop, new[] { bild });
                 Klick(waehler, "UCFarbwaehler_DragDrop", waehler, new DragEventArgs(daten, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
                 Assert.False(Builder(form).Hintergrund.Farbverlauf);
@@ -49,6 +55,25 @@ namespace Kinoposter.Tests
 
                 Feld<Button>(waehler, "btnBildLoeschen").PerformClick();
                 Assert.Null(Builder(form).Hintergrund.Bild);
+                Assert.Equal(Color.Silver.ToArgb(), poster.GetPixel(Frei.X, Frei.Y).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void Hintergrundwaehler_ZeigtNachDemStartDieFarbeDesPosters()
+        {
+            using (frmMain form = Starte())
+            {
+                UCHintergrund waehler = Feld<UCHintergrund>(form, "ucFarbwaehlerHintergrund");
+                Bitmap poster = Element<PosterText>(form, PosterElementArt.Ort).PosterBitmap;
+                Color farbe = Builder(form).Hintergrund.Farbe;
+                Assert.Equal(Color.Silver.ToArgb(), farbe.ToArgb());
+                Assert.Equal(farbe.ToArgb(), waehler.FarbeVon.ToArgb());
+                Assert.Equal(farbe.ToArgb(), waehler.FarbeNach.ToArgb());
+
+                // ticking the gradient keeps the poster silver
+                Ereignis(Feld<CheckBox>(waehler, "cbxFarbverlauf"), "OnClick", EventArgs.Empty);
+                Assert.True(Builder(form).Hintergrund.Farbverlauf);
                 Assert.Equal(Color.Silver.ToArgb(), poster.GetPixel(Frei.X, Frei.Y).ToArgb());
             }
         }

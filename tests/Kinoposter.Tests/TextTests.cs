@@ -93,13 +93,16 @@ namespace Kinoposter.Tests
                 UCPostertext editor = Editor(form, "flpTexteEdit");
                 PosterText ass = Element<PosterText>(form, PosterElementArt.AssSlogan);
                 Rectangle bereich = ass.ClippingOuterRectangle;
+                Point start = Postertemplate.ScaleToAusgabePoint(ass.TextLocation);
 
+                // the text runs from its location to the area's far edge; the fit scales a size
+                // measured at the old font size, so within a few pixels
                 Feld<Button>(editor, "btnFitHorizontal").PerformClick();
-                Assert.InRange(ass.GetTextSize(ass.Text).Width, bereich.Width - 8, bereich.Width + 8);
+                Assert.InRange(start.X + ass.GetTextSize(ass.Text).Width, bereich.Right - 4, bereich.Right + 4);
                 Assert.Equal(ass.Schriftgrad, (int)Feld<NumericUpDown>(editor, "nudSchriftgrad").Value);
 
                 Feld<Button>(editor, "btnFitVertikal").PerformClick();
-                Assert.InRange(ass.GetTextSize(ass.Text).Height, bereich.Height - 8, bereich.Height + 8);
+                Assert.InRange(start.Y + ass.GetTextSize(ass.Text).Height, bereich.Bottom - 4, bereich.Bottom + 4);
             }
         }
 
