@@ -77,9 +77,11 @@ namespace Kinoposter
                 if (!String.IsNullOrEmpty(value))
                 {
                     // Converting Base64String to Image
+                    // A copy, as a bitmap read from a stream needs that stream as long as it lives.
                     using (MemoryStream mStream = new MemoryStream(Convert.FromBase64String(value)))
+                    using (Bitmap bild = new Bitmap(mStream))
                     {
-                        Bild = new Bitmap(mStream);
+                        Bild = new Bitmap(bild);
                     }
                 }
                 else

@@ -45,48 +45,54 @@ namespace Kinoposter
             // während des kompletten De-Serialisierens nicht jedes Mal einen Posterneuaufbau durchführen
             mPosterBuilder.Rendering = false;
 
-            // zuerst die alten Fotos hinauswerfen
-            foreach (PosterElement posterElement in mPosterBuilder.PosterElemente)
+            // bei einem Fehler beim Laden wird das Poster trotzdem wieder aufgebaut
+            try
             {
-                if (posterElement is PosterFoto)
+                // zuerst die alten Fotos hinauswerfen
+                foreach (PosterElement posterElement in mPosterBuilder.PosterElemente)
                 {
-                    ((PosterFoto)posterElement).FotoBitmap = null;
+                    if (posterElement is PosterFoto)
+                    {
+                        ((PosterFoto)posterElement).FotoBitmap = null;
+                    }
+                }
+
+                // das Poster im XmlDokument suchen und dieses dann De-Serialisieren (laden)
+                ss.Deserialize(mPosterBuilder, xmlPosterDocument.DocumentElement);
+
+                //jetzt noch die Dateinamen der in Bedienfeld eingeladenen Fotos laden
+                Fotodateien fotoDateien = new Fotodateien();
+                for (int i = 0; i < 28; i++)
+                {
+                    fotoDateien.DateiListe.Add("");
+                }
+                ss.Deserialize(fotoDateien, xmlPosterDocument.DocumentElement);
+
+                //und die Fotodateinamen in den passenden "UCFotoAuswahl" setzen
+                int j = 0;
+                foreach (Control control in mFlowLayoutFotoAuswahl.Controls)
+                {
+                    if (control is UCFotoAuswahl)
+                    {
+                        UCFotoAuswahl ucFotoAuswahl = (UCFotoAuswahl)control;
+                        if (fotoDateien.DateiListe[j] != "")
+                        {
+                            ucFotoAuswahl.Dateiname = fotoDateien.DateiListe[j];
+                        }
+                        else
+                        {
+                            ucFotoAuswahl.Loeschen();
+                        }
+                        j++;
+                    }
                 }
             }
-
-            // das Poster im XmlDokument suchen und dieses dann De-Serialisieren (laden)
-            ss.Deserialize(mPosterBuilder, xmlPosterDocument.DocumentElement);
-
-            //jetzt noch die Dateinamen der in Bedienfeld eingeladenen Fotos laden
-            Fotodateien fotoDateien = new Fotodateien();
-            for (int i = 0; i < 28; i++)
+            finally
             {
-                fotoDateien.DateiListe.Add("");
+                mPosterBuilder.Rendering = true;
+                // jetzt das fertige Poster aufbauen
+                mPosterBuilder.BildNeuAufbauen();
             }
-            ss.Deserialize(fotoDateien, xmlPosterDocument.DocumentElement);
-
-            //und die Fotodateinamen in den passenden "UCFotoAuswahl" setzen
-            int j = 0;
-            foreach (Control control in mFlowLayoutFotoAuswahl.Controls)
-            {
-                if (control is UCFotoAuswahl)
-                {
-                    UCFotoAuswahl ucFotoAuswahl = (UCFotoAuswahl)control;
-                    if (fotoDateien.DateiListe[j] != "")
-                    {
-                        ucFotoAuswahl.Dateiname = fotoDateien.DateiListe[j];
-                    }
-                    else
-                    {
-                        ucFotoAuswahl.Loeschen();
-                    }
-                    j++;
-                }
-            }
-
-            mPosterBuilder.Rendering = true;
-            // jetzt das fertige Poster aufbauen
-            mPosterBuilder.BildNeuAufbauen();
         }
 
         #region public

@@ -387,7 +387,12 @@ namespace SimpleSerializing
 
                 while (enumerator.MoveNext())
                 {
-                    if (IsTypeSupported(enumerator.Current))
+                    // A null item keeps its position as an empty element, which loading skips.
+                    if (enumerator.Current == null)
+                    {
+                        xmlEigenschaft.AppendChild(mXmlDocument.CreateElement("null"));
+                    }
+                    else if (IsTypeSupported(enumerator.Current))
                     {
                         string value = GetXmlValueForObject(enumerator.Current);
 
@@ -425,7 +430,8 @@ namespace SimpleSerializing
         private void SerializeObject(object serializeObject, XmlElement parentElement)
         {
             // die aktuelle Ebene ohne Elementnamen
-            XmlElement xmlObject = mXmlDocument.CreateElement(serializeObject.GetType().Name);
+            // encoded, as the name of a generic type holds a backtick
+            XmlElement xmlObject = mXmlDocument.CreateElement(XmlConvert.EncodeLocalName(serializeObject.GetType().Name));
 
             // die einzelnen Eigenschaften des Objektes durchgehen
             foreach (PropertyInfo eigenschaft in serializeObject.GetType().GetProperties())
@@ -444,8 +450,8 @@ namespace SimpleSerializing
         }
 
         /// <summary>
-        /// The property's current value must not be null. Its runtime type picks the converter, or
-        /// the list or nested path, and it is the instance that gets filled.
+        /// The property's current value, or a new one of its type when it is null, picks the
+        /// converter, or the list or nested path, by its runtime type and is the instance filled.
         /// </summary>
         private void LoadEigenschaft(object currentObject, PropertyInfo eigenschaft, XmlNode xmlNode )
         {
@@ -459,6 +465,11 @@ namespace SimpleSerializing
  
             // wert der Eigenschaft ermitteln
             object obj = eigenschaft.GetValue(currentObject, null);
+            if (obj == null)
+            {
+                obj = eigenschaft.PropertyType == typeof(string) ? "" : Activator.CreateInstance(eigenschaft.PropertyType);
+                eigenschaft.SetValue(currentObject, obj, null);
+            }
             
             // wenn es sich um einen unterstuetzten Typ handelt...
             if (IsTypeSupported(obj))
@@ -583,7 +594,7 @@ namespace SimpleSerializing
             //Wurzelknoten im Xml-Dokument finden
             foreach (XmlNode node in rootNode.ChildNodes)
             {
-                if (node.Name == rootObject.GetType().Name)
+                if (node.Name == XmlConvert.EncodeLocalName(rootObject.GetType().Name))
                 {
                     DeserializeObject(rootObject, node);
                 }

@@ -135,6 +135,9 @@ namespace Kinoposter.Tests
             [SimpleSerialize] public List<int> Zahlen { get; } = new List<int> { 0, 0, 0 };
             [SimpleSerialize] public List<Innen> Liste { get; } = new List<Innen> { new Innen() };
             [SimpleSerialize] public Innen Objekt { get; } = new Innen();
+            [SimpleSerialize] public string Ohne { get; set; }
+            [SimpleSerialize] public Innen Spaeter { get; set; }
+            [SimpleSerialize] public List<string> Namen { get; } = new List<string> { "", "", "" };
             public int NichtMarkiert { get; set; }
         }
 
@@ -145,8 +148,9 @@ namespace Kinoposter.Tests
             {
                 Zahl = -42, Bruch = 2.5f, Schalter = true, Farbe = Color.FromArgb(10, 20, 30, 40),
                 Punkt = new Point(12, -5), Stil = FontStyle.Bold | FontStyle.Underline, Text = "a < b & c",
-                NichtMarkiert = 9
+                NichtMarkiert = 9, Ohne = "gesetzt", Spaeter = new Innen { Name = "neu" }
             };
+            quelle.Namen[0] = "a"; quelle.Namen[1] = null; quelle.Namen[2] = "c";
             quelle.Zahlen[0] = 1; quelle.Zahlen[2] = 3;
             quelle.Liste[0].Name = "in der Liste";
             quelle.Objekt.Name = "verschachtelt";
@@ -166,6 +170,10 @@ namespace Kinoposter.Tests
             Assert.Equal("in der Liste", ziel.Liste[0].Name);
             Assert.Equal("verschachtelt", ziel.Objekt.Name);
             Assert.Equal(0, ziel.NichtMarkiert);
+            // values for properties that are null in the new object, and a null item in a list
+            Assert.Equal("gesetzt", ziel.Ohne);
+            Assert.Equal("neu", ziel.Spaeter.Name);
+            Assert.Equal(new[] { "a", "", "c" }, ziel.Namen);
 
             // an empty element leaves the value as it is
             XmlDocument leer = new XmlDocument();
