@@ -32,7 +32,7 @@ namespace Kinoposter
 
         bool mInhaltVerschieben = false;
         Point mLetzteMausLoc;
-        bool mMausZiehen = false;                               // Maustaste ist gedrückt
+        bool mMausZiehen = false;                               // Maustaste ist auf einem Element gedrückt
 
         /// <summary>
         /// While false, setting Hintergrund does not redraw, and the value is passed on to every
@@ -84,6 +84,7 @@ namespace Kinoposter
                     {
                         gfx.DrawImage(argbImage, new Rectangle(0, 0, bmp.Width, bmp.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
                     }
+                    attributes.Dispose();
                 }
 
                 return bmp;
@@ -114,6 +115,8 @@ namespace Kinoposter
             }
             Pen pen = new Pen(brush);
             graphics.FillRectangle(brush, 0, 0, posterBitmap.Width, posterBitmap.Height);
+            pen.Dispose();
+            brush.Dispose();
 
             if (mHintergrund.Bild != null)
             {
@@ -136,7 +139,12 @@ namespace Kinoposter
 
                 Bitmap fotoBitmapTransform = SetImageOpacity(mHintergrund.Bild, mHintergrund.BildTransparenz);
 
-                graphics.DrawImage(fotoBitmapTransform, zielRect, quellRect, GraphicsUnit.Pixel);
+                // null when SetImageOpacity failed and showed its message
+                if (fotoBitmapTransform != null)
+                {
+                    graphics.DrawImage(fotoBitmapTransform, zielRect, quellRect, GraphicsUnit.Pixel);
+                    fotoBitmapTransform.Dispose();
+                }
             }
         }
 
@@ -160,6 +168,7 @@ namespace Kinoposter
                 posterElement.Draw(true);
             }
 
+            posterGraphics.Dispose();
             mPosterPanel.Refresh();
         }
 
@@ -219,10 +228,12 @@ namespace Kinoposter
             // backward search in GetSelIdxPosterElementeFuerMouse.
             foreach (PosterElement posterElement in mPosterElemente)
             {
-                Region region = new Region(posterElement.ClippingPolygon);
-                if (region.IsVisible(bitmapPoint))
+                using (Region region = new Region(posterElement.ClippingPolygon))
                 {
-                    found = posterElement;
+                    if (region.IsVisible(bitmapPoint))
+                    {
+                        found = posterElement;
+                    }
                 }
             }
 
@@ -237,10 +248,12 @@ namespace Kinoposter
             // Returns -1 when no clipping polygon contains the point.
             for (int posIdx = mPosterElemente.Count - 1; posIdx >= 0; posIdx--)
             {
-                Region region = new Region(mPosterElemente[posIdx].ClippingPolygon);
-                if (region.IsVisible(bitmapPoint))
+                using (Region region = new Region(mPosterElemente[posIdx].ClippingPolygon))
                 {
-                    return posIdx;
+                    if (region.IsVisible(bitmapPoint))
+                    {
+                        return posIdx;
+                    }
                 }
             }
 
@@ -349,13 +362,13 @@ namespace Kinoposter
             if (selIdxPosterElement >= 0)
             {
                 // The selection index only changes on a hit. A press on empty space keeps the
-                // previous index.
+                // previous index, but starts no drag that could swap its photo.
                 mSelIdxPosterElement = selIdxPosterElement;
                 mInhaltVerschieben = true;
                 mLetzteMausLoc.X = e.X;
                 mLetzteMausLoc.Y = e.Y;
             }
-            mMausZiehen = true;
+            mMausZiehen = selIdxPosterElement >= 0;
         }
         void PosterPanelMouseUp(object sender, MouseEventArgs e)
         {
@@ -734,7 +747,8 @@ namespace Kinoposter
             // Posterbitmap
             mPosterExportBitmap = (Bitmap)mFilmrolleExportBitmap.Clone();
             // While exporting, the template width and every element's target bitmap point to the
-            // export bitmap. Both are switched back to the edit bitmap further down.
+            // export bitmap. Both are switched back to the edit bitmap further down, also when the
+            // export fails.
             Postertemplate.SetAusgabebitmapWidth(mPosterExportBitmap.Width);
             frmProgress.FortschrittProzent = 10;
 
@@ -748,47 +762,51 @@ namespace Kinoposter
             // Posterbild aufbauen
             Graphics posterGraphics = Graphics.FromImage(mPosterExportBitmap);
             posterGraphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-
-            // Hintergrund festlegen
-            SetHintergrund(mPosterExportBitmap, posterGraphics);
-            frmProgress.FortschrittProzent = 40;
-
-            // Filmrolle
-            posterGraphics.DrawImage(mFilmrolleExportBitmap, 0, 0);
-            frmProgress.FortschrittProzent = 50;
-
-            // alle Elemente ausgeben
-            foreach (PosterElement posterElement in mPosterElemente)
+            try
             {
-                posterElement.Draw(true);
+                // Hintergrund festlegen
+                SetHintergrund(mPosterExportBitmap, posterGraphics);
+                frmProgress.FortschrittProzent = 40;
+
+                // Filmrolle
+                posterGraphics.DrawImage(mFilmrolleExportBitmap, 0, 0);
+                frmProgress.FortschrittProzent = 50;
+
+                // alle Elemente ausgeben
+                foreach (PosterElement posterElement in mPosterElemente)
+                {
+                    posterElement.Draw(true);
+                }
+                frmProgress.FortschrittProzent = 60;
+
+                // Export
+                var info = GetEncoder(ImageFormat.Jpeg);
+                var ratio = System.Drawing.Imaging.Encoder.Quality;
+                var encoder = new EncoderParameters(1);
+                // JPEG quality on the encoder's 0 to 100 scale.
+                var param = new EncoderParameter(ratio, 95L);
+                encoder.Param[0] = param;
+                mPosterExportBitmap.Save(dateiname, info, encoder);
+                frmProgress.FortschrittProzent = 70;
             }
-            frmProgress.FortschrittProzent = 60;
-
-            // Export
-            var info = GetEncoder(ImageFormat.Jpeg);
-            var ratio = System.Drawing.Imaging.Encoder.Quality;
-            var encoder = new EncoderParameters(1);
-            // JPEG quality on the encoder's 0 to 100 scale.
-            var param = new EncoderParameter(ratio, 95L);
-            encoder.Param[0] = param;
-            mPosterExportBitmap.Save(dateiname, info, encoder);
-            frmProgress.FortschrittProzent = 70;
-
-            // Restored in the same order they were switched, so later edits draw into the edit
-            // bitmap again.
-            Postertemplate.SetAusgabebitmapWidth(mPosterEditBitmap.Width);
-            // Bitmap in den Elementen wieder zurückschreiben
-            foreach (PosterElement posterElement in mPosterElemente)
+            finally
             {
-                posterElement.PosterBitmap = mPosterEditBitmap;
+                // Restored in the same order they were switched, so later edits draw into the edit
+                // bitmap again.
+                Postertemplate.SetAusgabebitmapWidth(mPosterEditBitmap.Width);
+                // Bitmap in den Elementen wieder zurückschreiben
+                foreach (PosterElement posterElement in mPosterElemente)
+                {
+                    posterElement.PosterBitmap = mPosterEditBitmap;
+                }
+                frmProgress.FortschrittProzent = 100;
+
+                frmProgress.Close();
+
+                posterGraphics.Dispose();
+                mPosterExportBitmap.Dispose();
+                mFilmrolleExportBitmap.Dispose();
             }
-            frmProgress.FortschrittProzent = 100;
-
-            frmProgress.Close();
-
-            posterGraphics.Dispose();
-            mPosterExportBitmap.Dispose();
-            mFilmrolleExportBitmap.Dispose();
 
             MessageBox.Show("Posterbild wurde exportiert!");
         }

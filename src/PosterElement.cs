@@ -191,6 +191,7 @@ namespace Kinoposter
             }
             else
             {
+                mUntergrundBitmap?.Dispose();
                 mUntergrundBitmap = mPosterBitmap.Clone(ClippingOuterRectangle, PixelFormat.Undefined);
             }
 

@@ -77,6 +77,8 @@ namespace Kinoposter
             matrix.Reset();
             matrix.RotateAt((float)winkel, cpCenter);
             matrix.TransformPoints(suRectggedreht);
+            matrix.Dispose();
+            clipGedreht.Dispose();
 
             return suRectggedreht;
         }
@@ -106,6 +108,8 @@ namespace Kinoposter
             graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
             graphics.DrawImage(mFotoOriginalBitmap, new Rectangle(0, 0, mFotoBitmap.Width, mFotoBitmap.Height), 0, 0,
                 mFotoOriginalBitmap.Width, mFotoOriginalBitmap.Height, GraphicsUnit.Pixel, attributes);
+            graphics.Dispose();
+            attributes.Dispose();
         }
 
         public override void Draw(bool neuerUntergrund)

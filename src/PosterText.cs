@@ -70,7 +70,8 @@ namespace Kinoposter
             Font font = new Font(mFontname, emSize, mFontStil, GraphicsUnit.Pixel);
 
             Brush drawBrush;
-            if (mFarbverlauf)
+            // an empty text measures 0 x 0, which gives no gradient; it draws nothing anyway
+            if (mFarbverlauf && Text != "")
             {
                 SizeF textSize = g.MeasureString(Text, font);
                 Point p2 = Postertemplate.ScaleToAusgabePoint(mTextLocation) + Size.Round(textSize);
@@ -84,6 +85,9 @@ namespace Kinoposter
             mTextSize = Size.Round(g.MeasureString(Text, font));
             g.DrawString(Text, font, drawBrush, Postertemplate.ScaleToAusgabePoint(mTextLocation));
             g.Dispose();
+            font.Dispose();
+            drawBrush.Dispose();
+            rotMatrix.Dispose();
         }
 
         public override void VerschiebeInhalt(int ausgabeDeltaX, int ausgabeDeltaY)
@@ -108,6 +112,7 @@ namespace Kinoposter
             Font font = new Font(mFontname, emSize, mFontStil, GraphicsUnit.Pixel);
             Size size = Size.Round(g.MeasureString(text, font));
             g.Dispose();
+            font.Dispose();
             return size;
         }
 

@@ -127,6 +127,8 @@ namespace Kinoposter
                 }
 
                 g.FillRegion(drawBrush, reg);
+                drawBrush.Dispose();
+                reg.Dispose();
             }
             g.DrawImage(mRahmenBitmap, destinationPoints,
                         new Rectangle(0, 0, mRahmenBitmap.Width, mRahmenBitmap.Height), GraphicsUnit.Pixel);

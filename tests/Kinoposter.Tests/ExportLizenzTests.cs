@@ -71,6 +71,15 @@ namespace Kinoposter.Tests
                     Color mitte = export.GetPixel((foto.Left + foto.Width / 2) * 5, (foto.Top + foto.Height * 3 / 4) * 5);
                     Assert.True(mitte.B > 200 && mitte.R < 60, mitte.ToString());
                 }
+
+                // an export that cannot be written leaves the view as it was
+                Assert.ThrowsAny<Exception>(() => Builder(form).ExportToJpg(Path.Combine(datei, "x.jpg")));
+                foreach (Form offen in Application.OpenForms)
+                {
+                    Assert.IsNotType<FormProgress>(offen);
+                }
+                Assert.Same(ansicht, objektname.PosterBitmap);
+                Assert.Equal(foto, film1.ClippingOuterRectangle);
             }
             File.Delete(datei);
         }

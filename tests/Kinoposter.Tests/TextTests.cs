@@ -42,6 +42,9 @@ namespace Kinoposter.Tests
                 Assert.True(objektname.Farbverlauf);
                 Assert.Equal(Color.Blue.ToArgb(), objektname.FarbeNach.ToArgb());
                 Assert.True(Zaehle(objektname.PosterBitmap, bereich, c => c.B > 150 && c.R < 100) > 50);
+                // an empty text with a gradient draws nothing
+                Feld<TextBox>(editor, "txtText").Text = "";
+                Assert.Equal(0, Zaehle(objektname.PosterBitmap, bereich, c => c.B > 150 && c.R < 100));
 
                 // the tab Klappe edits its own elements
                 Klick(form, "rbnFreitextWidmung_Click");
