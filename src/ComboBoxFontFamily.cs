@@ -42,6 +42,7 @@ namespace Kinoposter
             {
                 font = new Font(fontname, mDropdownFontsize, FontStyle.Strikeout);
             }
+            fontFamily.Dispose();
 
            return font;
         }
@@ -89,6 +90,7 @@ namespace Kinoposter
             if (font != null)
             {
                  e.Graphics.DrawString(fontname, font, brush, e.Bounds.X, e.Bounds.Y);
+                 font.Dispose();
             }
 
             brush.Dispose();
@@ -101,7 +103,12 @@ namespace Kinoposter
             Font font = GetFontForFontname(fontname);
             if (font != null)
             {
-                SizeF measureSize = CreateGraphics().MeasureString(fontname, font);
+                SizeF measureSize;
+                using (Graphics g = CreateGraphics())
+                {
+                    measureSize = g.MeasureString(fontname, font);
+                }
+                font.Dispose();
                 // When the font is null, the item keeps the default height set by the base class.
                 e.ItemHeight = (int)measureSize.Height;
             }

@@ -76,6 +76,9 @@ namespace Kinoposter
         /// </summary>
         private void ErzeugePreviewBitmap()
         {
+            // the earlier preview is taken from the box and disposed; the callers show the new one
+            pbxFoto.Image = null;
+            mPreviewBitmap?.Dispose();
             if (mFotoBitmap == null)
             {
                 mPreviewBitmap = null;

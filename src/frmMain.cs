@@ -516,6 +516,11 @@ namespace Kinoposter
         {
             PosterText elem;
             elem = (PosterText)mPosterBuilder.GetPosterElement(posterElementArt);
+            // Clear only removes the earlier editor, so it is disposed
+            for (int i = flowLayoutPanel.Controls.Count - 1; i >= 0; i--)
+            {
+                flowLayoutPanel.Controls[i].Dispose();
+            }
             flowLayoutPanel.Controls.Clear();
             if (elem != null)
             {
@@ -786,6 +791,7 @@ namespace Kinoposter
             }
             catch
             {
+                srcbmp.Dispose();
                 return;
             }
             Rectangle dst = GetTransformRectangle(pbxBeispiele.Size, srcbmp.Size,
@@ -793,7 +799,11 @@ namespace Kinoposter
             Graphics g = Graphics.FromImage(img);
             g.DrawImage(srcbmp, dst, src, GraphicsUnit.Pixel);
             g.Dispose();
+            srcbmp.Dispose();
+            // the earlier picture is disposed once it is no longer shown
+            Image altesBild = pbxBeispiele.Image;
             pbxBeispiele.Image = img;
+            altesBild?.Dispose();
         }
 
         /// <summary>
