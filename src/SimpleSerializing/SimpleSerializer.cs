@@ -383,7 +383,14 @@ namespace SimpleSerializing
             {
                 XmlElement xmlEigenschaft = mXmlDocument.CreateElement(eigenschaft.Name);
                 IEnumerator enumerator = ((IEnumerable)obj).GetEnumerator();
-                enumerator.Reset();
+                // A new enumerator already stands before the first item; one made by yield has no Reset.
+                try
+                {
+                    enumerator.Reset();
+                }
+                catch (NotSupportedException)
+                {
+                }
 
                 while (enumerator.MoveNext())
                 {
