@@ -30,7 +30,7 @@ namespace Kinoposter
         {
             this.colorDialog = new System.Windows.Forms.ColorDialog();
             this.gpbFarbwaehler = new System.Windows.Forms.GroupBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.lblTransparenz = new System.Windows.Forms.Label();
             this.trbTransparenz = new System.Windows.Forms.TrackBar();
             this.btnBildLoeschen = new System.Windows.Forms.Button();
             this.btnBildWaehlen = new System.Windows.Forms.Button();
@@ -51,7 +51,7 @@ namespace Kinoposter
             // 
             // gpbFarbwaehler
             // 
-            this.gpbFarbwaehler.Controls.Add(this.label1);
+            this.gpbFarbwaehler.Controls.Add(this.lblTransparenz);
             this.gpbFarbwaehler.Controls.Add(this.trbTransparenz);
             this.gpbFarbwaehler.Controls.Add(this.btnBildLoeschen);
             this.gpbFarbwaehler.Controls.Add(this.btnBildWaehlen);
@@ -69,14 +69,14 @@ namespace Kinoposter
             this.gpbFarbwaehler.Text = "  Hintergrund ";
             this.gpbFarbwaehler.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.HelpIsRequested);
             // 
-            // label1
+            // lblTransparenz
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(217, 54);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(66, 13);
-            this.label1.TabIndex = 13;
-            this.label1.Text = "Transparenz";
+            this.lblTransparenz.AutoSize = true;
+            this.lblTransparenz.Location = new System.Drawing.Point(217, 54);
+            this.lblTransparenz.Name = "lblTransparenz";
+            this.lblTransparenz.Size = new System.Drawing.Size(66, 13);
+            this.lblTransparenz.TabIndex = 13;
+            this.lblTransparenz.Text = "Transparenz";
             // 
             // trbTransparenz
             // 
@@ -175,8 +175,8 @@ namespace Kinoposter
             this.Controls.Add(this.gpbFarbwaehler);
             this.Name = "UCHintergrund";
             this.Size = new System.Drawing.Size(348, 127);
-            this.DragDrop += new System.Windows.Forms.DragEventHandler(this.UCFarbwaehler_DragDrop);
-            this.DragEnter += new System.Windows.Forms.DragEventHandler(this.UCFarbwaehler_DragEnter);
+            this.DragDrop += new System.Windows.Forms.DragEventHandler(this.UCHintergrund_DragDrop);
+            this.DragEnter += new System.Windows.Forms.DragEventHandler(this.UCHintergrund_DragEnter);
             this.gpbFarbwaehler.ResumeLayout(false);
             this.gpbFarbwaehler.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.trbTransparenz)).EndInit();
@@ -198,6 +198,6 @@ namespace Kinoposter
         private System.Windows.Forms.PictureBox pbxBild;
         private System.Windows.Forms.OpenFileDialog ofdBild;
         private System.Windows.Forms.TrackBar trbTransparenz;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label lblTransparenz;
     }
 }

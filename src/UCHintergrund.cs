@@ -150,7 +150,7 @@ namespace Kinoposter
 
         public event EventHandler Changed;
 
-        private void UCFarbwaehler_DragEnter(object sender, DragEventArgs e)
+        private void UCHintergrund_DragEnter(object sender, DragEventArgs e)
         {
             if (e.Data.GetDataPresent(DataFormats.Bitmap) ||
                 e.Data.GetDataPresent(DataFormats.FileDrop))
@@ -158,7 +158,7 @@ namespace Kinoposter
             else e.Effect = DragDropEffects.None;
         }
 
-        private void UCFarbwaehler_DragDrop(object sender, DragEventArgs e)
+        private void UCHintergrund_DragDrop(object sender, DragEventArgs e)
         {
             // Only the first dropped file is loaded.
             if (e.Data.GetDataPresent(DataFormats.FileDrop))

@@ -39,7 +39,7 @@ namespace Kinoposter
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.tbnJpgExport = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
+            this.lblZoom = new System.Windows.Forms.ToolStripLabel();
             this.cbxZoom = new System.Windows.Forms.ToolStripComboBox();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.hilfeToolStripButton = new System.Windows.Forms.ToolStripButton();
@@ -52,15 +52,15 @@ namespace Kinoposter
             this.mniSpeichernUnter = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.mniJpgExport = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
             this.mniSchliessen = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.hilfeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mniHilfe = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripMenuItem();
+            this.ueberKinoposterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mniLizenzEingeben = new System.Windows.Forms.ToolStripMenuItem();
+            this.mniLizenzAnfordern = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripMenuItem7 = new System.Windows.Forms.ToolStripMenuItem();
+            this.mniInfo = new System.Windows.Forms.ToolStripMenuItem();
             this.cmsPoster = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.mniFotoLoeschen = new System.Windows.Forms.ToolStripMenuItem();
             this.tbcPosterdesign = new System.Windows.Forms.TabControl();
@@ -122,7 +122,7 @@ namespace Kinoposter
             this.toolStripSeparator4,
             this.tbnJpgExport,
             this.toolStripSeparator3,
-            this.toolStripLabel1,
+            this.lblZoom,
             this.cbxZoom,
             this.toolStripSeparator2,
             this.hilfeToolStripButton,
@@ -184,11 +184,11 @@ namespace Kinoposter
             this.toolStripSeparator3.Name = "toolStripSeparator3";
             this.toolStripSeparator3.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStripLabel1
+            // lblZoom
             // 
-            this.toolStripLabel1.Name = "toolStripLabel1";
-            this.toolStripLabel1.Size = new System.Drawing.Size(42, 22);
-            this.toolStripLabel1.Text = "Zoom:";
+            this.lblZoom.Name = "lblZoom";
+            this.lblZoom.Size = new System.Drawing.Size(42, 22);
+            this.lblZoom.Text = "Zoom:";
             // 
             // cbxZoom
             // 
@@ -229,8 +229,8 @@ namespace Kinoposter
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.dateiToolStripMenuItem,
-            this.toolStripMenuItem1,
-            this.toolStripMenuItem3});
+            this.hilfeToolStripMenuItem,
+            this.ueberKinoposterToolStripMenuItem});
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
             this.menuStrip.Name = "menuStrip";
             this.menuStrip.Size = new System.Drawing.Size(1000, 24);
@@ -247,7 +247,7 @@ namespace Kinoposter
             this.mniSpeichernUnter,
             this.toolStripSeparator5,
             this.mniJpgExport,
-            this.toolStripMenuItem2,
+            this.toolStripSeparator6,
             this.mniSchliessen});
             this.dateiToolStripMenuItem.Name = "dateiToolStripMenuItem";
             this.dateiToolStripMenuItem.Size = new System.Drawing.Size(46, 20);
@@ -294,10 +294,10 @@ namespace Kinoposter
             this.mniJpgExport.Text = "Posterbild exportieren...";
             this.mniJpgExport.Click += new System.EventHandler(this.tbnJpgExport_Click);
             // 
-            // toolStripMenuItem2
+            // toolStripSeparator6
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(196, 6);
+            this.toolStripSeparator6.Name = "toolStripSeparator6";
+            this.toolStripSeparator6.Size = new System.Drawing.Size(196, 6);
             // 
             // mniSchliessen
             // 
@@ -306,13 +306,13 @@ namespace Kinoposter
             this.mniSchliessen.Text = "S&chließen";
             this.mniSchliessen.Click += new System.EventHandler(this.mniBeenden_Click);
             // 
-            // toolStripMenuItem1
+            // hilfeToolStripMenuItem
             // 
-            this.toolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.hilfeToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.mniHilfe});
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(44, 20);
-            this.toolStripMenuItem1.Text = "Hilfe";
+            this.hilfeToolStripMenuItem.Name = "hilfeToolStripMenuItem";
+            this.hilfeToolStripMenuItem.Size = new System.Drawing.Size(44, 20);
+            this.hilfeToolStripMenuItem.Text = "Hilfe";
             // 
             // mniHilfe
             // 
@@ -321,42 +321,42 @@ namespace Kinoposter
             this.mniHilfe.Text = "&Hilfe";
             this.mniHilfe.Click += new System.EventHandler(this.mniHilfe_Click);
             // 
-            // toolStripMenuItem3
+            // ueberKinoposterToolStripMenuItem
             // 
-            this.toolStripMenuItem3.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem5,
-            this.toolStripMenuItem6,
+            this.ueberKinoposterToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.mniLizenzEingeben,
+            this.mniLizenzAnfordern,
             this.toolStripSeparator9,
-            this.toolStripMenuItem7});
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(104, 20);
-            this.toolStripMenuItem3.Text = "Über Kinoposter";
+            this.mniInfo});
+            this.ueberKinoposterToolStripMenuItem.Name = "ueberKinoposterToolStripMenuItem";
+            this.ueberKinoposterToolStripMenuItem.Size = new System.Drawing.Size(104, 20);
+            this.ueberKinoposterToolStripMenuItem.Text = "Über Kinoposter";
             // 
-            // toolStripMenuItem5
+            // mniLizenzEingeben
             // 
-            this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-            this.toolStripMenuItem5.Size = new System.Drawing.Size(217, 22);
-            this.toolStripMenuItem5.Text = "Lizenzschlüssel eingeben...";
-            this.toolStripMenuItem5.Click += new System.EventHandler(this.mniLizenzEingeben_Click);
+            this.mniLizenzEingeben.Name = "mniLizenzEingeben";
+            this.mniLizenzEingeben.Size = new System.Drawing.Size(217, 22);
+            this.mniLizenzEingeben.Text = "Lizenzschlüssel eingeben...";
+            this.mniLizenzEingeben.Click += new System.EventHandler(this.mniLizenzEingeben_Click);
             // 
-            // toolStripMenuItem6
+            // mniLizenzAnfordern
             // 
-            this.toolStripMenuItem6.Name = "toolStripMenuItem6";
-            this.toolStripMenuItem6.Size = new System.Drawing.Size(217, 22);
-            this.toolStripMenuItem6.Text = "Lizenzschlüssel anfordern...";
-            this.toolStripMenuItem6.Click += new System.EventHandler(this.mniLizenzAnfordern_Click);
+            this.mniLizenzAnfordern.Name = "mniLizenzAnfordern";
+            this.mniLizenzAnfordern.Size = new System.Drawing.Size(217, 22);
+            this.mniLizenzAnfordern.Text = "Lizenzschlüssel anfordern...";
+            this.mniLizenzAnfordern.Click += new System.EventHandler(this.mniLizenzAnfordern_Click);
             // 
             // toolStripSeparator9
             // 
             this.toolStripSeparator9.Name = "toolStripSeparator9";
             this.toolStripSeparator9.Size = new System.Drawing.Size(214, 6);
             // 
-            // toolStripMenuItem7
+            // mniInfo
             // 
-            this.toolStripMenuItem7.Name = "toolStripMenuItem7";
-            this.toolStripMenuItem7.Size = new System.Drawing.Size(217, 22);
-            this.toolStripMenuItem7.Text = "Inf&o";
-            this.toolStripMenuItem7.Click += new System.EventHandler(this.mniInfo_Click);
+            this.mniInfo.Name = "mniInfo";
+            this.mniInfo.Size = new System.Drawing.Size(217, 22);
+            this.mniInfo.Text = "Inf&o";
+            this.mniInfo.Click += new System.EventHandler(this.mniInfo_Click);
             // 
             // cmsPoster
             // 
@@ -791,7 +791,7 @@ namespace Kinoposter
         private MenuStrip menuStrip;
         private ToolStripMenuItem dateiToolStripMenuItem;
         private ToolStripMenuItem mniSchliessen;
-        private ToolStripLabel toolStripLabel1;
+        private ToolStripLabel lblZoom;
         private ToolStripComboBox cbxZoom;
         private ToolStripSeparator toolStripSeparator2;
         private TabControl tbcPosterdesign;
@@ -827,9 +827,9 @@ namespace Kinoposter
         private ToolStripSeparator toolStripSeparator1;
         private ToolStripButton tbnJpgExport;
         private ToolStripMenuItem mniJpgExport;
-        private ToolStripSeparator toolStripMenuItem2;
+        private ToolStripSeparator toolStripSeparator6;
         private SaveFileDialog sfdJpgExport;
-        private ToolStripMenuItem toolStripMenuItem1;
+        private ToolStripMenuItem hilfeToolStripMenuItem;
         private ToolStripMenuItem mniHilfe;
         private RadioButton rbnDauervorstellung;
         private RadioButton rbnLichtspielhaus;
@@ -844,10 +844,10 @@ namespace Kinoposter
         private ContextMenuStrip cmsPoster;
         private ToolStripMenuItem mniFotoLoeschen;
         private ImagePanel pnlPoster;
-        private ToolStripMenuItem toolStripMenuItem3;
-        private ToolStripMenuItem toolStripMenuItem5;
-        private ToolStripMenuItem toolStripMenuItem6;
+        private ToolStripMenuItem ueberKinoposterToolStripMenuItem;
+        private ToolStripMenuItem mniLizenzEingeben;
+        private ToolStripMenuItem mniLizenzAnfordern;
         private ToolStripSeparator toolStripSeparator9;
-        private ToolStripMenuItem toolStripMenuItem7;
+        private ToolStripMenuItem mniInfo;
     }
 }

@@ -44,7 +44,7 @@ namespace Kinoposter.Tests
                     png.Save(bild, System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
                 DataObject daten = new DataObject(DataFormats.FileDrop, new[] { bild });
-                Klick(waehler, "UCFarbwaehler_DragDrop", waehler, new DragEventArgs(daten, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Klick(waehler, "UCHintergrund_DragDrop", waehler, new DragEventArgs(daten, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
                 Assert.False(Builder(form).Hintergrund.Farbverlauf);
                 Assert.True(Aehnlich(Color.Green, poster.GetPixel(Frei.X, Frei.Y)));
 
