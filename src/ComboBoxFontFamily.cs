@@ -82,7 +82,7 @@ namespace Kinoposter
         private void cbxFont_DrawItem(object sender, DrawItemEventArgs e)
         {
             string fontname = Items[e.Index].ToString();
-            Font font = GetFontForFontname(Items[e.Index].ToString());
+            Font font = GetFontForFontname(fontname);
             Brush brush = new SolidBrush(e.ForeColor);
 
             e.DrawBackground();

@@ -122,19 +122,19 @@ namespace Kinoposter
             {
                 // ermittle den Quellbereich
                 Rectangle zielRect = new Rectangle(0, 0, posterBitmap.Width, posterBitmap.Height);
-                float zielRatio = (float)zielRect.Width / (float)zielRect.Height;
+                float zielRatio = (float)zielRect.Width / zielRect.Height;
                 Rectangle quellRect;
                 // Compares the image height scaled to the target ratio with the image width to
                 // decide which side to crop. For a 2000x3000 target (ratio 0.667) and a 1000x1000
                 // image: 1000*0.667 = 667 < 1000, so the else branch takes x = 166, width 667,
                 // height 1000.
-                if (((float)mHintergrund.Bild.Height * zielRatio) > (float)mHintergrund.Bild.Width)
+                if ((mHintergrund.Bild.Height * zielRatio) > mHintergrund.Bild.Width)
                 {   // das Bild ist höher als es sein müsste (bzw. insbesondere höher als breit)
-                    quellRect = new Rectangle(0, (int)((mHintergrund.Bild.Height - (float)mHintergrund.Bild.Width / zielRatio) / 2f), mHintergrund.Bild.Width, (int)((float)mHintergrund.Bild.Width / zielRatio));
+                    quellRect = new Rectangle(0, (int)((mHintergrund.Bild.Height - mHintergrund.Bild.Width / zielRatio) / 2f), mHintergrund.Bild.Width, (int)(mHintergrund.Bild.Width / zielRatio));
                 }
                 else
                 {   // das Bild ist breiter als es sein müsste (bzw. insbesondere breiter als hoch)
-                    quellRect = new Rectangle((int)(((float)mHintergrund.Bild.Width - (float)mHintergrund.Bild.Height * zielRatio) / 2f), 0, (int)((float)mHintergrund.Bild.Height * zielRatio), mHintergrund.Bild.Height);
+                    quellRect = new Rectangle((int)((mHintergrund.Bild.Width - mHintergrund.Bild.Height * zielRatio) / 2f), 0, (int)(mHintergrund.Bild.Height * zielRatio), mHintergrund.Bild.Height);
                 }
 
                 Bitmap fotoBitmapTransform = SetImageOpacity(mHintergrund.Bild, mHintergrund.BildTransparenz);
@@ -178,7 +178,7 @@ namespace Kinoposter
             // 3000/(2*600) = 2.5. Panel x 100 becomes 250 plus the scroll origin.
             float zoomPanelBitmap = (float)mPosterEditBitmap.Width / (mZoomfaktor * mPosterPanel.Width);
 
-            return new Point { X = (int)((float)panelPoint.X * zoomPanelBitmap + mPanelBitmapUrsprung.X), Y = (int)((float)panelPoint.Y * zoomPanelBitmap + mPanelBitmapUrsprung.Y) };
+            return new Point { X = (int)(panelPoint.X * zoomPanelBitmap + mPanelBitmapUrsprung.X), Y = (int)(panelPoint.Y * zoomPanelBitmap + mPanelBitmapUrsprung.Y) };
         }
 
         public Rectangle PanelRectToBitmapRect(Rectangle panelRect)
@@ -198,7 +198,7 @@ namespace Kinoposter
         {
             float zoomPanelBitmap = (float)mPosterEditBitmap.Width / (mZoomfaktor * mPosterPanel.Width);
 
-            return (int)((float)value * zoomPanelBitmap);
+            return (int)(value * zoomPanelBitmap);
         }
         public Point BitmapPointToPanelPoint(Point bitmapPoint)
         {
@@ -206,7 +206,7 @@ namespace Kinoposter
 
             // Inverse of PanelPointToBitmapPoint: removes the scroll origin first, then scales
             // down.
-            return new Point { X = (int)((float)(bitmapPoint.X - mPanelBitmapUrsprung.X) / zoomPanelBitmap), Y = (int)((float)(bitmapPoint.Y - mPanelBitmapUrsprung.Y) / zoomPanelBitmap) };
+            return new Point { X = (int)((bitmapPoint.X - mPanelBitmapUrsprung.X) / zoomPanelBitmap), Y = (int)((bitmapPoint.Y - mPanelBitmapUrsprung.Y) / zoomPanelBitmap) };
         }
 
         public Rectangle BitmapRectToPanelRect(Rectangle bitmapRect)
@@ -467,7 +467,7 @@ namespace Kinoposter
             }
             // Width follows height times the poster ratio, with the scrollbar height excluded when
             // it is shown. For example, height 817 minus 17 is 800, and 800*0.7 = 560.
-            mPosterPanel.Width = (int)((float)zielHeight * PosterRatio);
+            mPosterPanel.Width = (int)(zielHeight * PosterRatio);
 
             mHorizScrollbar.Top = mPosterPanel.Top + mPosterPanel.Height;
             mHorizScrollbar.Width = mPosterPanel.Width;
@@ -480,7 +480,7 @@ namespace Kinoposter
             mPosterPanel.SizeChanged += PosterPanelSizeChanged;
         }
 
-        public float PosterRatio => (float)mPosterEditBitmap.Width / (float)mPosterEditBitmap.Height;
+        public float PosterRatio => (float)mPosterEditBitmap.Width / mPosterEditBitmap.Height;
 
         [SimpleSerialize]
         public PosterHintergrund Hintergrund

@@ -153,7 +153,7 @@ namespace Kinoposter
                     // empty.
                     if (mFilmBildNr >= 0 && mFilmBildNr <= 26)
                     {
-                        string resFilmbild = (string)Properties.Resources.ResourceManager.GetString("film" + mFilmBildNr.ToString());
+                        string resFilmbild = Properties.Resources.ResourceManager.GetString("film" + mFilmBildNr.ToString());
                         LoadPosterelementdataFromResource(resFilmbild, out polygonPoints, out mAusrichtungWinkel);
                         mClippingBereich.AddPolygon(polygonPoints);
                     }

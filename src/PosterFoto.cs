@@ -59,7 +59,7 @@ namespace Kinoposter
 
             // ClippingPolygon um die Mitte drehen:
             matrix = new Matrix();
-            matrix.RotateAt((float)-winkel, cpCenter);
+            matrix.RotateAt(-winkel, cpCenter);
             clipGedreht.Transform(matrix);
 
             // BoundingRectangle vom gedrehten ClippingPolygon ermitteln
@@ -75,7 +75,7 @@ namespace Kinoposter
             suRectggedreht[2].Y = boundsGedreht.Bottom;
 
             matrix.Reset();
-            matrix.RotateAt((float)winkel, cpCenter);
+            matrix.RotateAt(winkel, cpCenter);
             matrix.TransformPoints(suRectggedreht);
             matrix.Dispose();
             clipGedreht.Dispose();

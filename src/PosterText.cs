@@ -63,10 +63,10 @@ namespace Kinoposter
             g.SetClip(ClippingPolygon);
 
             System.Drawing.Drawing2D.Matrix rotMatrix = new System.Drawing.Drawing2D.Matrix();
-            rotMatrix.RotateAt((float)mAusrichtungWinkel, Postertemplate.ScaleToAusgabePoint(mTextLocation));
+            rotMatrix.RotateAt(mAusrichtungWinkel, Postertemplate.ScaleToAusgabePoint(mTextLocation));
             g.Transform = rotMatrix;
 
-            float emSize = (float)mSchriftgrad / 72f * g.DpiY;
+            float emSize = mSchriftgrad / 72f * g.DpiY;
             Font font = new Font(mFontname, emSize, mFontStil, GraphicsUnit.Pixel);
 
             Brush drawBrush;
@@ -108,7 +108,7 @@ namespace Kinoposter
         {
             Graphics g = Graphics.FromImage(mPosterBitmap);
             g.TextRenderingHint = TextRenderingHint.AntiAlias;
-            float emSize = (float)mSchriftgrad / 72f * g.DpiY;
+            float emSize = mSchriftgrad / 72f * g.DpiY;
             Font font = new Font(mFontname, emSize, mFontStil, GraphicsUnit.Pixel);
             Size size = Size.Round(g.MeasureString(text, font));
             g.Dispose();

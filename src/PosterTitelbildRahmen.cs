@@ -28,16 +28,14 @@ namespace Kinoposter
         {
             // Rahmen-Grafiken einladen
             Rahmen r = RahmenList.Instance.GetRahmen(mRahmenID);
-            string clipText = r.ClipText;
             mRahmenBitmap = r.MainImage;
             // Ursprungspunkt der oberen linken Ecke des Rahmens berechnen; Ankerpunkt ist vorgegeben in 4725 skaliert 
             mRahmenUrsprung.X = (int)(mAnkerpunkt.X - mRahmenBitmap.Width / 2 * mPosterBitmap.Width / 4725f);
             mRahmenUrsprung.Y = (int)(mAnkerpunkt.Y - mRahmenBitmap.Height / 2 * mPosterBitmap.Height / 7085f);
             // Werte des Mechanikausschnitts aus einem ResourcenSting laden
-            int tmp;
             Point[] mechInnenRand;
             Point[] ursprungsBezogen;
-            LoadPosterelementdataFromResource(clipText, out mechInnenRand, out tmp);
+            LoadPosterelementdataFromResource(r.ClipText, out mechInnenRand, out _);
             ursprungsBezogen = new Point[mechInnenRand.Length];
             for (int i = 0; i < mechInnenRand.Length; i++)
             {
@@ -63,8 +61,7 @@ namespace Kinoposter
             mRahmenBorderPath.Reset();
             if (r.Faerbbar)
             {
-                string borderText = r.BorderText;
-                LoadPosterelementdataFromResource(borderText, out mechInnenRand, out tmp);
+                LoadPosterelementdataFromResource(r.BorderText, out mechInnenRand, out _);
                 ursprungsBezogen = new Point[mechInnenRand.Length];
                 for (int i = 0; i < mechInnenRand.Length; i++)
                 {

@@ -56,7 +56,7 @@ namespace Kinoposter
         }
         public static float ScaleToVorlage(float ausgabeKoord)
         {
-            return (float)(ausgabeKoord * mPostervorlageWidth / mAusgabebitmapWidth);
+            return ausgabeKoord * mPostervorlageWidth / mAusgabebitmapWidth;
         }
     }
 }

@@ -33,7 +33,7 @@ namespace Kinoposter
 
             try { mWinkel = int.Parse(rootNode.Attributes["winkel"].FirstChild.Value); }
             catch { }
-            mFaerbbar = rootNode.Attributes["farbe"].FirstChild.Value == "j" ? true : false;
+            mFaerbbar = rootNode.Attributes["farbe"].FirstChild.Value == "j";
 
             // Werte des Bildausschnitts einladen
             mBorderText = "Rahmen" + mRahmenNr.ToString() + Environment.NewLine + 

@@ -84,19 +84,19 @@ namespace Kinoposter
                 mPreviewBitmap = null;
                 return;
             }
-            double pbxAspect = (double)pbxFoto.ClientSize.Width / (double)pbxFoto.ClientSize.Height;
-            double fotoAspect = (double)mFotoBitmap.Width / (double)mFotoBitmap.Height;
+            double pbxAspect = (double)pbxFoto.ClientSize.Width / pbxFoto.ClientSize.Height;
+            double fotoAspect = (double)mFotoBitmap.Width / mFotoBitmap.Height;
             int newWidth, newHeight;
             if (pbxAspect > fotoAspect)
             {
                 newHeight = pbxFoto.ClientSize.Height;
                 // The int cast truncates, so the scaled side can be a pixel short.
-                newWidth = (int)((double)newHeight / (double)mFotoBitmap.Height * (double)mFotoBitmap.Width);
+                newWidth = (int)((double)newHeight / mFotoBitmap.Height * mFotoBitmap.Width);
             }
             else
             {
                 newWidth = pbxFoto.ClientSize.Width;
-                newHeight = (int)((double)newWidth / (double)mFotoBitmap.Width * (double)mFotoBitmap.Height);
+                newHeight = (int)((double)newWidth / mFotoBitmap.Width * mFotoBitmap.Height);
             }
             mPreviewBitmap = new Bitmap(newWidth, newHeight);
             Graphics g = Graphics.FromImage(mPreviewBitmap);

@@ -114,7 +114,6 @@ namespace Kinoposter
             set
             {
                 ucFarbwaehler.Farbe = value;
-                ucFarbwaehler.Farbe = value;
             }
         }
 

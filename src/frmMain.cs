@@ -749,18 +749,18 @@ namespace Kinoposter
         private Point GetTransformPoint(Size pbxSize, Size imgSize, Point imgPnt)
         {
             Point ret = new Point();
-            float imgAspect = (float)imgSize.Width / (float)imgSize.Height;
-            if ((float)pbxSize.Width / (float)pbxSize.Height > imgAspect)
+            float imgAspect = (float)imgSize.Width / imgSize.Height;
+            if ((float)pbxSize.Width / pbxSize.Height > imgAspect)
             {
-                ret.Y = (int)(((float)imgPnt.Y / (float)imgSize.Height) * pbxSize.Height);
+                ret.Y = (int)(((float)imgPnt.Y / imgSize.Height) * pbxSize.Height);
                 ret.X = (int)(((pbxSize.Width - (pbxSize.Height * imgAspect)) / 2) +
-                             ((float)imgPnt.X / (float)imgSize.Width) * pbxSize.Height * imgAspect);
+                             ((float)imgPnt.X / imgSize.Width) * pbxSize.Height * imgAspect);
             }
             else
             {
-                ret.X = (int)(((float)imgPnt.X / (float)imgSize.Width) * pbxSize.Width);
+                ret.X = (int)(((float)imgPnt.X / imgSize.Width) * pbxSize.Width);
                 ret.Y = (int)(((pbxSize.Height - (pbxSize.Width / imgAspect)) / 2) +
-                             (((float)imgPnt.Y / (float)imgSize.Height) * pbxSize.Width / imgAspect));
+                             (((float)imgPnt.Y / imgSize.Height) * pbxSize.Width / imgAspect));
             }
             return ret;
         }
