@@ -780,13 +780,10 @@ namespace Kinoposter
                 frmProgress.FortschrittProzent = 60;
 
                 // Export
-                var info = GetEncoder(ImageFormat.Jpeg);
-                var ratio = System.Drawing.Imaging.Encoder.Quality;
-                var encoder = new EncoderParameters(1);
+                EncoderParameters encoderParameter = new EncoderParameters(1);
                 // JPEG quality on the encoder's 0 to 100 scale.
-                var param = new EncoderParameter(ratio, 95L);
-                encoder.Param[0] = param;
-                mPosterExportBitmap.Save(dateiname, info, encoder);
+                encoderParameter.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 95L);
+                mPosterExportBitmap.Save(dateiname, GetEncoder(ImageFormat.Jpeg), encoderParameter);
                 frmProgress.FortschrittProzent = 70;
             }
             finally

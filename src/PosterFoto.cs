@@ -47,7 +47,7 @@ namespace Kinoposter
             GraphicsPath clipGedreht;
             Matrix matrix;
             Rectangle boundsGedreht;
-            Point[] suRectggedreht;
+            Point[] outerRectgedreht;
 
             // BoundingRectangle vom ClippingPolygon holen
             cpBounds = ClippingPolygon.GetBounds();
@@ -66,21 +66,21 @@ namespace Kinoposter
             boundsGedreht = Rectangle.Round(clipGedreht.GetBounds());
 
             // Punkte vom gedrehten BoundingRectangle ermitteln
-            suRectggedreht = new Point[3];
-            suRectggedreht[0].X = boundsGedreht.Left;
-            suRectggedreht[0].Y = boundsGedreht.Top;
-            suRectggedreht[1].X = boundsGedreht.Right;
-            suRectggedreht[1].Y = boundsGedreht.Top;
-            suRectggedreht[2].X = boundsGedreht.Left;
-            suRectggedreht[2].Y = boundsGedreht.Bottom;
+            outerRectgedreht = new Point[3];
+            outerRectgedreht[0].X = boundsGedreht.Left;
+            outerRectgedreht[0].Y = boundsGedreht.Top;
+            outerRectgedreht[1].X = boundsGedreht.Right;
+            outerRectgedreht[1].Y = boundsGedreht.Top;
+            outerRectgedreht[2].X = boundsGedreht.Left;
+            outerRectgedreht[2].Y = boundsGedreht.Bottom;
 
             matrix.Reset();
             matrix.RotateAt(winkel, cpCenter);
-            matrix.TransformPoints(suRectggedreht);
+            matrix.TransformPoints(outerRectgedreht);
             matrix.Dispose();
             clipGedreht.Dispose();
 
-            return suRectggedreht;
+            return outerRectgedreht;
         }
 
         /// <summary>

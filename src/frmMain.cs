@@ -610,8 +610,8 @@ namespace Kinoposter
 
         private void mniLizenzAnfordern_Click(object sender, EventArgs e)
         {
-            FormBestellung faw = new FormBestellung(this);
-            faw.Execute();
+            FormBestellung form = new FormBestellung(this);
+            form.Execute();
         }
 
         private void mniLizenzEingeben_Click(object sender, EventArgs e)
