@@ -113,9 +113,7 @@ namespace Kinoposter
             {
                 brush = new SolidBrush(mHintergrund.Farbe);
             }
-            Pen pen = new Pen(brush);
             graphics.FillRectangle(brush, 0, 0, posterBitmap.Width, posterBitmap.Height);
-            pen.Dispose();
             brush.Dispose();
 
             if (mHintergrund.Bild != null)
